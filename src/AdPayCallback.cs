@@ -81,8 +81,10 @@ public class AdPayCallback : MonoBehaviour
 		callback2 = action;
 	}
 	public void LogDataTime (DateTime dt) {
+		Debug.Log("+++AdPayCallback LogDataTime: " + dt);
 	}
 	public void LogBool (bool t) {
+		Debug.Log("+++AdPayCallback LogBool: " + t);
 	}
 	public DateTime GetUtcTime () {
 		return DateTime.UtcNow;

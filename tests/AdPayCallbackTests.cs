@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -7,17 +8,16 @@ public class AdPayCallbackTests
 	string calls = "";
 	DateTime end;
 
-	AdPayCallback Make () {
-		AdPayCallback payCallback = new GameObject().AddComponent<AdPayCallback>();
+	AdPayCallback payCallback = new GameObject().AddComponent<AdPayCallback>();
+
+	public AdPayCallbackTests () {
 		payCallback.SetCallback(paid => calls += paid + ",");
 		payCallback.SetCallback1(() => calls += "1,");
 		payCallback.SetCallback2((productId, predicted) => { calls += productId + ","; end = predicted; });
-		return payCallback;
 	}
 
 	[Fact]
 	public void PaidProductCallsBackOnce () {
-		Make();
 		AdPayCallback.Instance.handleResult("1,7,coins");
 		AdPayCallback.Instance.handleResult("1,8,coins");
 		Assert.Equal("True,1,", calls);
@@ -31,16 +31,27 @@ public class AdPayCallbackTests
 	public void SubscriptionGetsPredictedEnd (string period, int days, int months) {
 		string productId = "com.fungames.sniper3d." + period + "subscription5";
 		DateTime before = DateTime.UtcNow.AddDays(days).AddMonths(months);
-		Make().handleResult("1,9," + productId);
+		payCallback.handleResult("1,9," + productId);
 		Assert.Equal("True," + productId + ",", calls);
 		Assert.InRange(end, before, DateTime.UtcNow.AddDays(days).AddMonths(months));
 	}
 
 	[Fact]
 	public void EmptyOrFailedMessageCallsNothing () {
-		AdPayCallback payCallback = Make();
 		payCallback.handleResult("");
 		payCallback.handleResult("0,10,coins");
 		Assert.Equal("", calls);
+	}
+
+	[Fact]
+	public void LogsValuesAndGivesUtcTime () {
+		StringWriter output = new StringWriter();
+		Console.SetOut(output);
+		DateTime before = DateTime.UtcNow;
+		payCallback.LogBool(false);
+		payCallback.LogDataTime(before);
+		Assert.InRange(payCallback.GetUtcTime(), before, DateTime.UtcNow);
+		Assert.Contains("LogBool: False", output.ToString());
+		Assert.Contains("LogDataTime: " + before, output.ToString());
 	}
 }
